@@ -1,0 +1,50 @@
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+using hpCustomControls;
+using Xunit;
+
+namespace Tests
+{
+    public class PopUpImageTests
+    {
+        [Fact]
+        public void ShownPopupClosesItselfWithOkAfterItsDelayAndLogsThroughTrace()
+        {
+            var lines = new StringWriter();
+            var listener = new TextWriterTraceListener(lines);
+            Trace.Listeners.Add(listener);
+            try
+            {
+                using (var popup = new PopUpImage(new Bitmap(40, 30), 300))
+                {
+                    var watch = Stopwatch.StartNew();
+                    Assert.Equal(DialogResult.OK, popup.ShowDialog());
+                    Assert.InRange(watch.ElapsedMilliseconds, 250, 10000);
+                }
+            }
+            finally
+            {
+                Trace.Listeners.Remove(listener);
+            }
+            Assert.Contains("ctor (1) started", lines.ToString());
+            Assert.Contains("Setting DialogResult = DialogResult.OK", lines.ToString());
+        }
+
+        [Fact]
+        public void MissingImageFileIsReported()
+        {
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".png");
+            var ex = Assert.Throws<Exception>(() => new PopUpImage(path, 100));
+            Assert.Equal("Image not found: " + path, ex.Message);
+        }
+
+        [Fact]
+        public void ZeroDelayIsRefused()
+        {
+            Assert.Throws<ArgumentException>(() => new PopUpImage(new Bitmap(4, 4), 0));
+        }
+    }
+}
