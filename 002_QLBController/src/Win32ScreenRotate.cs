@@ -66,13 +66,13 @@ namespace QLBController
         );
 
         /// <summary>
-        /// The bool is marshalled as a 4-byte integer, so true arrives as 1 and false as 0.
+        /// The bool is marshalled as a 4-byte Win32 BOOL, so true arrives as 1 and false as 0.
         /// </summary>
         [DllImport("GenericVideoRotation.dll", CharSet = CharSet.Unicode)]
         public static extern int hpqSetDisplayOrientation_1(
             [MarshalAs(UnmanagedType.LPWStr)] string sDevName,
             [MarshalAs(UnmanagedType.U4)] uint OrientationMode,
-            [MarshalAs(UnmanagedType.I4)] bool bForce
+            [MarshalAs(UnmanagedType.Bool)] bool bForce
         );
 
         [DllImport("GenericVideoRotation.dll", CharSet = CharSet.Unicode)]
