@@ -34,6 +34,30 @@ namespace Tests
         }
 
         [Fact]
+        public void DelaySetAfterConstructionClosesThePopupEarlier()
+        {
+            const int constructorDelay = 60000;
+            using (var popup = new PopUpImage(new Bitmap(4, 4), constructorDelay))
+            {
+                popup.Delay = 200;
+                var watch = Stopwatch.StartNew();
+                Assert.Equal(DialogResult.OK, popup.ShowDialog());
+                Assert.True(watch.ElapsedMilliseconds < constructorDelay / 2);
+            }
+        }
+
+        [Fact]
+        public void ImageSetAfterConstructionIsTheOneShown()
+        {
+            var image = new Bitmap(8, 8);
+            using (var popup = new PopUpImage(new Bitmap(4, 4), 100))
+            {
+                popup.ImgPopup = image;
+                Assert.Same(image, ((PictureBox)popup.Controls[0]).Image);
+            }
+        }
+
+        [Fact]
         public void MissingImageFileIsReported()
         {
             string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".png");

@@ -39,14 +39,14 @@ namespace hpCustomControls
 
         public Int32 Delay
         {
-            // Only the field changes here; the timer keeps the interval it was given in Init.
-            set { delay = value; }
+            // The timer takes the new interval too, so the popup closes after the new delay.
+            set { delay = value; delayTimer.Interval = value; }
             get { return delay; }
         }
 
         public Image ImgPopup
         {
-            set { popup = value; }
+            set { popup = value; bmpPictureBox.Image = value; }
             get { return popup; }
         }
 
