@@ -1,4 +1,3 @@
-using QLBController;
 using Xunit;
 using R = QLBController.Win32ScreenRotate;
 
