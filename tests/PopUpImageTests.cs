@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using hpCustomControls;
 using Xunit;
@@ -16,10 +17,12 @@ namespace Tests
             var lines = new StringWriter();
             var listener = new TextWriterTraceListener(lines);
             Trace.Listeners.Add(listener);
+            int closedOnThread = 0;
             try
             {
                 using (var popup = new PopUpImage(new Bitmap(40, 30), 300))
                 {
+                    popup.FormClosed += (sender, e) => closedOnThread = Thread.CurrentThread.ManagedThreadId;
                     var watch = Stopwatch.StartNew();
                     Assert.Equal(DialogResult.OK, popup.ShowDialog());
                     Assert.InRange(watch.ElapsedMilliseconds, 250, 10000);
@@ -29,6 +32,7 @@ namespace Tests
             {
                 Trace.Listeners.Remove(listener);
             }
+            Assert.Equal(Thread.CurrentThread.ManagedThreadId, closedOnThread);
             Assert.Contains("ctor (1) started", lines.ToString());
             Assert.Contains("Setting DialogResult = DialogResult.OK", lines.ToString());
         }

@@ -101,6 +101,10 @@ namespace hpCustomControls
 
             /// Init the timer
             delayTimer = new System.Timers.Timer(delay);
+            // Elapsed is raised on the form's thread, and the form's Dispose releases the timer.
+            delayTimer.SynchronizingObject = this;
+            components = new System.ComponentModel.Container();
+            components.Add(delayTimer);
             delayTimer.Elapsed += new System.Timers.ElapsedEventHandler(delayTimer_Tick);
             log.InformationMessage(GetType().ToString(), "Init",
                 "Delay = " + delay.ToString() + " ms");
@@ -126,8 +130,8 @@ namespace hpCustomControls
                 log.InformationMessage(GetType().ToString(), "delayTimer_Tick",
                "Setting DialogResult = DialogResult.OK");
                 // Setting DialogResult closes the form when it was shown with ShowDialog. Elapsed
-                // runs on a thread-pool thread because no SynchronizingObject is set, and any
-                // exception here is only logged.
+                // runs on the form's thread through the SynchronizingObject, and any exception here
+                // is only logged.
                 this.DialogResult = DialogResult.OK;
             }
             catch (Exception ex)
